@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SelCh
@@ -76,6 +78,41 @@ namespace SelCh
         {
             using (Settings settings = new Settings())
                 settings.ShowDialog(this);
+        }
+
+        private void miCopyFromClipboard_Click(object sender, EventArgs e)
+        {
+            tbSource.Text = Clipboard.GetText();
+        }
+
+        private void miDeleteAll_Click(object sender, EventArgs e)
+        {
+            tbSource.Clear();
+        }
+
+        // каналы плейлиста: имя после последней запятой строки EXTINF, адрес в следующей строке без '#'
+        private void btnStartFilter_Click(object sender, EventArgs e)
+        {
+            List<string> keywords = Utils.LoadSearchItemsFromFile(Constants.FILENAME_KW);
+            List<string> excluded = Utils.LoadSearchItemsFromFile(Constants.FILENAME_KWX);
+            string[] lines = tbSource.Lines;
+            lvResults.Items.Clear();
+            for (int i = 0; i < lines.Length; i++)
+            {
+                if (!lines[i].ToLower().Contains(Constants.EXTINF))
+                    continue;
+                string name = lines[i].Substring(lines[i].LastIndexOf(',') + 1);
+                string lowerName = name.ToLower();
+                if (cbUseFilterSets.Checked && (!keywords.Any(lowerName.Contains) || excluded.Any(lowerName.Contains)))
+                    continue;
+                int urlIndex = i + 1;
+                while (urlIndex < lines.Length && lines[urlIndex].StartsWith("#"))
+                    urlIndex++;
+                ListViewItem row = new ListViewItem(new[] { name, urlIndex < lines.Length ? lines[urlIndex] : "" });
+                row.Tag = lines[i];
+                lvResults.Items.Add(row);
+            }
+            lbStatus.Text = Constants.TXT_URLS_AND_NAMES + lvResults.Items.Count + Constants.TXT_PCS;
         }
 
         protected override void Dispose(bool disposing)
@@ -198,10 +235,12 @@ namespace SelCh
             // miCopyFromClipboard
             // 
             this.miCopyFromClipboard.Name = "miCopyFromClipboard";
+            this.miCopyFromClipboard.Click += new System.EventHandler(this.miCopyFromClipboard_Click);
             // 
             // miDeleteAll
             // 
             this.miDeleteAll.Name = "miDeleteAll";
+            this.miDeleteAll.Click += new System.EventHandler(this.miDeleteAll_Click);
             // 
             // groupBoxKeywords
             // 
@@ -228,6 +267,7 @@ namespace SelCh
             this.btnStartFilter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnStartFilter.Location = new System.Drawing.Point(584, 17);
             this.btnStartFilter.Name = "btnStartFilter";
+            this.btnStartFilter.Click += new System.EventHandler(this.btnStartFilter_Click);
             this.btnStartFilter.Size = new System.Drawing.Size(160, 23);
             this.btnStartFilter.TabIndex = 1;
             this.btnStartFilter.UseVisualStyleBackColor = true;
