@@ -80,6 +80,12 @@ namespace SelCh
                 settings.ShowDialog(this);
         }
 
+        private void miList_Click(object sender, EventArgs e)
+        {
+            using (KeywordsEditor editor = new KeywordsEditor(sender == miList1 ? Constants.FILENAME_KW : Constants.FILENAME_KWX))
+                editor.ShowDialog(this);
+        }
+
         private void miCopyFromClipboard_Click(object sender, EventArgs e)
         {
             tbSource.Text = Clipboard.GetText();
@@ -202,10 +208,12 @@ namespace SelCh
             // miList1
             // 
             this.miList1.Name = "miList1";
+            this.miList1.Click += new System.EventHandler(this.miList_Click);
             // 
             // miList2
             // 
             this.miList2.Name = "miList2";
+            this.miList2.Click += new System.EventHandler(this.miList_Click);
             // 
             // miAbout
             // 
