@@ -1,6 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace SelCh
@@ -119,6 +124,93 @@ namespace SelCh
                 lvResults.Items.Add(row);
             }
             lbStatus.Text = Constants.TXT_URLS_AND_NAMES + lvResults.Items.Count + Constants.TXT_PCS;
+        }
+
+        // строки выбранных каналов: строка EXTINF (если withNames) и адрес
+        private static string ChannelsText(IEnumerable rows, bool withNames)
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (ListViewItem row in rows)
+            {
+                if (withNames)
+                    text.AppendLine((string)row.Tag);
+                text.AppendLine(row.SubItems[1].Text);
+            }
+            return text.ToString();
+        }
+
+        private void SavePlaylist(string fileName, IEnumerable rows)
+        {
+            File.WriteAllText(fileName, Constants.EXTM3U + Environment.NewLine + ChannelsText(rows, true));
+        }
+
+        // пункты "все" берут все строки, остальные - выделенные
+        private ICollection Rows(object sender)
+        {
+            if (sender == miCopyUrlAll || sender == miCopyUrlAndNameAll || sender == miSaveAsAll)
+                return lvResults.Items;
+            return lvResults.SelectedItems;
+        }
+
+        private void miCopy_Click(object sender, EventArgs e)
+        {
+            ICollection rows = Rows(sender);
+            Clipboard.SetText(ChannelsText(rows, sender == miCopyUrlAndNameAll || sender == miCopyUrlAndNameSelected));
+            lbStatus.Text = Constants.TXT_COPIED_TO_BUF + rows.Count + Constants.TXT_PCS;
+        }
+
+        private void miSaveAs_Click(object sender, EventArgs e)
+        {
+            if (saveFileDlg.ShowDialog(this) == DialogResult.OK)
+            {
+                SavePlaylist(saveFileDlg.FileName, Rows(sender));
+                lbStatus.Text = Constants.TXT_SAVED_AS + saveFileDlg.FileName;
+            }
+        }
+
+        private void miMark_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem row in lvResults.SelectedItems)
+                row.BackColor = sender == miMarkGreen ? Color.LightGreen : Color.LightCoral;
+        }
+
+        private void miPlay_Click(object sender, EventArgs e)
+        {
+            string fileName = Path.Combine(Path.GetTempPath(), Constants.TEMP_M3U_FILE_NAME);
+            SavePlaylist(fileName, lvResults.SelectedItems);
+            StartProgram(miPlay, Constants.TXT_PLAYER, Properties.Settings.Default.PlayerName,
+                Properties.Settings.Default.PlayerPath, Constants.TXT_PLAYER_PATH_EMPTY, fileName);
+        }
+
+        private void miExtApp_Click(object sender, EventArgs e)
+        {
+            if (lvResults.SelectedItems.Count > 0)
+                StartProgram(miExtApp, Constants.TXT_EXT_APP, Properties.Settings.Default.ExternalProgramName,
+                    Properties.Settings.Default.ExternalProgramPath, Constants.TXT_START_EXE_PATH_EMPTY,
+                    Utils.GetIpFromString(lvResults.SelectedItems[0].SubItems[1].Text));
+        }
+
+        private void StartProgram(ToolStripMenuItem item, string kind, string name, string path, string pathEmptyText, string parameter)
+        {
+            if (path.Trim() == string.Empty)
+            {
+                MessageBox.Show(pathEmptyText, Constants.TXT_WARNING, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                item.Text = kind + Constants.TXT_PATH_UNDEFINED;
+            }
+            else if (!File.Exists(path))
+                lbStatus.Text = Constants.TXT_NOT_FOUND + path;
+            else
+            {
+                try
+                {
+                    Process.Start(path, "\"" + parameter + "\"");
+                    lbStatus.Text = Constants.TXT_START_EXE + name + " " + Constants.TXT_WITH_PARAMETER + parameter;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Constants.TXT_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -335,42 +427,52 @@ namespace SelCh
             // miPlay
             // 
             this.miPlay.Name = "miPlay";
+            this.miPlay.Click += new System.EventHandler(this.miPlay_Click);
             // 
             // miExtApp
             // 
             this.miExtApp.Name = "miExtApp";
+            this.miExtApp.Click += new System.EventHandler(this.miExtApp_Click);
             // 
             // miCopyUrlAll
             // 
             this.miCopyUrlAll.Name = "miCopyUrlAll";
+            this.miCopyUrlAll.Click += new System.EventHandler(this.miCopy_Click);
             // 
             // miCopyUrlSelected
             // 
             this.miCopyUrlSelected.Name = "miCopyUrlSelected";
+            this.miCopyUrlSelected.Click += new System.EventHandler(this.miCopy_Click);
             // 
             // miCopyUrlAndNameAll
             // 
             this.miCopyUrlAndNameAll.Name = "miCopyUrlAndNameAll";
+            this.miCopyUrlAndNameAll.Click += new System.EventHandler(this.miCopy_Click);
             // 
             // miCopyUrlAndNameSelected
             // 
             this.miCopyUrlAndNameSelected.Name = "miCopyUrlAndNameSelected";
+            this.miCopyUrlAndNameSelected.Click += new System.EventHandler(this.miCopy_Click);
             // 
             // miSaveAsAll
             // 
             this.miSaveAsAll.Name = "miSaveAsAll";
+            this.miSaveAsAll.Click += new System.EventHandler(this.miSaveAs_Click);
             // 
             // miSaveAsSelected
             // 
             this.miSaveAsSelected.Name = "miSaveAsSelected";
+            this.miSaveAsSelected.Click += new System.EventHandler(this.miSaveAs_Click);
             // 
             // miMarkGreen
             // 
             this.miMarkGreen.Name = "miMarkGreen";
+            this.miMarkGreen.Click += new System.EventHandler(this.miMark_Click);
             // 
             // miMarkRed
             // 
             this.miMarkRed.Name = "miMarkRed";
+            this.miMarkRed.Click += new System.EventHandler(this.miMark_Click);
             // 
             // saveFileDlg
             // 

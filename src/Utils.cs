@@ -28,7 +28,7 @@ namespace SelCh
         {
             Regex rEx = new Regex("(\\b\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\b)|(://(.*?)(/|:))");
             MatchCollection mCol = rEx.Matches(source);
-            return mCol.Count > 0 ? mCol[0].Result("$3") : "127.0.0.1";
+            return mCol.Count > 0 ? mCol[0].Result("$1$3") : "127.0.0.1";
         }
     }
 }
