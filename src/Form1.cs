@@ -91,6 +91,12 @@ namespace SelCh
                 editor.ShowDialog(this);
         }
 
+        private void miAbout_Click(object sender, EventArgs e)
+        {
+            using (About about = new About())
+                about.ShowDialog(this);
+        }
+
         private void miCopyFromClipboard_Click(object sender, EventArgs e)
         {
             tbSource.Text = Clipboard.GetText();
@@ -310,6 +316,7 @@ namespace SelCh
             // miAbout
             // 
             this.miAbout.Name = "miAbout";
+            this.miAbout.Click += new System.EventHandler(this.miAbout_Click);
             // 
             // tbSource
             // 
