@@ -161,6 +161,8 @@ namespace SelCh
         private void miCopy_Click(object sender, EventArgs e)
         {
             ICollection rows = Rows(sender);
+            if (rows.Count == 0)
+                return;
             Clipboard.SetText(ChannelsText(rows, sender == miCopyUrlAndNameAll || sender == miCopyUrlAndNameSelected));
             lbStatus.Text = Constants.TXT_COPIED_TO_BUF + rows.Count + Constants.TXT_PCS;
         }
@@ -322,6 +324,8 @@ namespace SelCh
             // 
             this.tbSource.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            // Mono gives a TextBox a menu of its own, which would hide cmsSource
+            this.tbSource.ContextMenu = null;
             this.tbSource.ContextMenuStrip = this.cmsSource;
             this.tbSource.Location = new System.Drawing.Point(12, 27);
             this.tbSource.MaxLength = 0;
