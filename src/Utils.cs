@@ -26,7 +26,7 @@ namespace SelCh
 
         public static string GetIpFromString(string source)
         {
-            Regex rEx = new Regex("(\\b\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\b)|(://(.*?)(/|:))");
+            Regex rEx = new Regex("(\\b\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\b)|(://@?(.*?)(/|:))");
             MatchCollection mCol = rEx.Matches(source);
             return mCol.Count > 0 ? mCol[0].Result("$1$3") : "127.0.0.1";
         }

@@ -21,6 +21,7 @@ namespace SelCh.Tests
         {
             Assert.Equal("tv.example", Utils.GetIpFromString("http://tv.example:8080/movie"));
             Assert.Equal("239.1.1.1", Utils.GetIpFromString("239.1.1.1:1234"));
+            Assert.Equal("239.1.1.1", Utils.GetIpFromString("udp://@239.1.1.1:1234"));
             Assert.Equal("127.0.0.1", Utils.GetIpFromString("no address"));
         }
 
