@@ -8,7 +8,7 @@ namespace SelCh
         // загрузка элементов результата поиска из файла
         public static List<string> LoadSearchItemsFromFile(string fileName)
         {
-            var errorsList = new List<string>(); // в этом списке будут элементы поиска
+            var searchItems = new List<string>(); // в этом списке будут элементы поиска
             if (System.IO.File.Exists(fileName)) // если файл с ключевыми словами есть..
             {
                 string line; 
@@ -16,12 +16,12 @@ namespace SelCh
                 {
                     while ((line = file.ReadLine()) != null) // читаем файл построчно
                     {
-                        errorsList.Add(line.ToLower()); // заполняем список
+                        searchItems.Add(line.ToLower()); // заполняем список
                     }
                 }
             }
 
-            return errorsList;
+            return searchItems;
         }
 
         public static string GetIpFromString(string source)
