@@ -23,7 +23,7 @@ namespace SelCh
         private System.Windows.Forms.Button btnSelectPathExtApp;
         private System.Windows.Forms.Label lbLanguage;
         private System.Windows.Forms.ComboBox cbLanguages;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBoxLanguage;
         private System.Windows.Forms.ErrorProvider errProvider;
 
         public Settings()
@@ -182,11 +182,11 @@ namespace SelCh
             this.lbPlayerPath = new System.Windows.Forms.Label();
             this.lbLanguage = new System.Windows.Forms.Label();
             this.cbLanguages = new System.Windows.Forms.ComboBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBoxLanguage = new System.Windows.Forms.GroupBox();
             this.errProvider = new System.Windows.Forms.ErrorProvider(this.components);
             this.groupBoxExtApp.SuspendLayout();
             this.groupBoxPlayer.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.groupBoxLanguage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errProvider)).BeginInit();
             this.SuspendLayout();
             // 
@@ -358,15 +358,15 @@ namespace SelCh
             this.cbLanguages.Size = new System.Drawing.Size(104, 21);
             this.cbLanguages.TabIndex = 10;
             // 
-            // groupBox1
+            // groupBoxLanguage
             // 
-            this.groupBox1.Controls.Add(this.cbLanguages);
-            this.groupBox1.Controls.Add(this.lbLanguage);
-            this.groupBox1.Location = new System.Drawing.Point(12, 186);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(539, 54);
-            this.groupBox1.TabIndex = 11;
-            this.groupBox1.TabStop = false;
+            this.groupBoxLanguage.Controls.Add(this.cbLanguages);
+            this.groupBoxLanguage.Controls.Add(this.lbLanguage);
+            this.groupBoxLanguage.Location = new System.Drawing.Point(12, 186);
+            this.groupBoxLanguage.Name = "groupBoxLanguage";
+            this.groupBoxLanguage.Size = new System.Drawing.Size(539, 54);
+            this.groupBoxLanguage.TabIndex = 11;
+            this.groupBoxLanguage.TabStop = false;
             // 
             // errProvider
             // 
@@ -380,7 +380,7 @@ namespace SelCh
             this.AutoValidate = System.Windows.Forms.AutoValidate.Disable;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(563, 298);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.groupBoxLanguage);
             this.Controls.Add(this.groupBoxExtApp);
             this.Controls.Add(this.groupBoxPlayer);
             this.Controls.Add(this.btnCancel);
@@ -398,8 +398,8 @@ namespace SelCh
             this.groupBoxExtApp.PerformLayout();
             this.groupBoxPlayer.ResumeLayout(false);
             this.groupBoxPlayer.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.groupBoxLanguage.ResumeLayout(false);
+            this.groupBoxLanguage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errProvider)).EndInit();
             this.ResumeLayout(false);
 
